@@ -1,0 +1,8 @@
+internal static class Start
+{
+    [System.STAThread]
+    private static void Main()
+    {
+        _SmallBasicProgram._Main();
+    }
+}
