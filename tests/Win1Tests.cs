@@ -39,8 +39,7 @@ public class Win1Tests : IDisposable
     {
         if (program.IsAlive)
         {
-            window.Invoke((Action)window.Close);
-            program.Join();
+            Stop();
         }
         Directory.SetCurrentDirectory(Path.GetTempPath());
         Directory.Delete(folder, true);
@@ -91,8 +90,7 @@ public class Win1Tests : IDisposable
         Assert.Equal(new[] { "2", "97.75", "48.875", "10.10" }, Counts());
         Assert.Equal(new[] { "2", "97.75", "48.875" }, SavedCounts());
 
-        window.Invoke((Action)window.Close);
-        program.Join();
+        Stop();
         Start();
         LogIn(Password);
         Assert.Equal(new[] { "2", "97.75", "48.875", "" }, Counts());
@@ -166,6 +164,12 @@ public class Win1Tests : IDisposable
         program.Start();
         window = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.IsHandleCreated));
         WaitFor(() => OnWindow(() => TextBoxAt(100, 40)));
+    }
+
+    private void Stop()
+    {
+        window.Invoke((Action)window.Close);
+        program.Join();
     }
 
     private T OnWindow<T>(Func<T> read) => (T)window.Invoke(read);

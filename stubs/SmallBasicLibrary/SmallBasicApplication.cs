@@ -11,12 +11,6 @@ namespace Microsoft.SmallBasic.Library.Internal
         }
 
         // As in Small Basic, the program keeps running while its window is open.
-        public static void EndProgram()
-        {
-            if (GraphicsWindow.Form != null && !GraphicsWindow.Form.IsDisposed)
-            {
-                Application.Run(GraphicsWindow.Form);
-            }
-        }
+        public static void EndProgram() => Application.Run(GraphicsWindow.Form);
     }
 }
