@@ -102,7 +102,7 @@ public class Win1Tests : IDisposable
         SaveCounts("4", "40", "10");
         Start();
         LogIn(Password);
-        foreach (var amount in new[] { "12a", "00000001", "2022" })
+        foreach (var amount in new[] { "12a", "1/2", "1.2.3", "00000001", "2022" })
         {
             var clicked = window.BeginInvoke((Action)(() => Bereken(amount)));
             var message = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != window));

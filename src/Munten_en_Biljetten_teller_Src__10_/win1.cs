@@ -475,7 +475,7 @@ internal sealed class _SmallBasicProgram
     
     internal static void check1()
     {
-        if (((bedrag > 2021) == true)) {
+        if ((((bedrag > 2021) == true) || (((bedrag + 0) != bedrag) == true))) {
             cannot();
         }
         else {
