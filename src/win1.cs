@@ -140,12 +140,12 @@ internal sealed class _SmallBasicProgram
         fp1 = (fp + "sommen.ARR");
         fp2 = (fp + "totaal.ARR");
         fp3 = (fp + "gem.ARR");
-        dingen1();
+        inlogscherm();
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
     }
     
-    internal static void dingen1()
+    internal static void inlogscherm()
     {
         Microsoft.SmallBasic.Library.GraphicsWindow.Height = 200;
         Microsoft.SmallBasic.Library.GraphicsWindow.Width = 425;
@@ -179,7 +179,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.Shapes.Remove(button1);
             Microsoft.SmallBasic.Library.Shapes.Remove(wrong1);
             Microsoft.SmallBasic.Library.Shapes.Remove(wrong2);
-            dingen3();
+            tellers();
             muntenenbiljetten();
         }
         if (((Microsoft.SmallBasic.Library.Primitive.GetArrayValue(ww, 1) == "PASSWORD_PLACEHOLDER") != true) && ((x == 1) == true)) {
@@ -198,7 +198,7 @@ internal sealed class _SmallBasicProgram
         }
     }
     
-    internal static void dingen3()
+    internal static void tellers()
     {
         Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = 12;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(1000, 90, "Totaal:");
@@ -217,10 +217,10 @@ internal sealed class _SmallBasicProgram
         bedragies = Microsoft.SmallBasic.Library.Controls.AddTextBox(1100, 170);
         Microsoft.SmallBasic.Library.Controls.SetSize(bedragies, 80, 20);
         sommen = Microsoft.SmallBasic.Library.Controls.GetTextBoxText(aanjal);
-        dingen2();
+        rekenscherm();
     }
     
-    internal static void dingen2()
+    internal static void rekenscherm()
     {
         Microsoft.SmallBasic.Library.GraphicsWindow.Top = -5;
         Microsoft.SmallBasic.Library.GraphicsWindow.Left = -10;
@@ -590,12 +590,12 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.File.WriteContents(fp1, zero1);
         Microsoft.SmallBasic.Library.File.WriteContents(fp2, zero2);
         Microsoft.SmallBasic.Library.File.WriteContents(fp3, zero3);
-        dingen3();
+        tellers();
     }
     
     internal static void cannot()
     {
         Microsoft.SmallBasic.Library.GraphicsWindow.ShowMessage("Dit bedrag kan ik niet uitrekenen", "Whoops");
-        dingen3();
+        tellers();
     }
 }
